@@ -5,13 +5,9 @@ using System.Text;
 using System.Windows.Forms;
 using ICCPubForm;
 using PublicClass;
-using AbcCmp.Transactions.Account;
 using DataPool;
 using pubField;
-using AbcCmp.Transactions.Core;
-using AbcCmp.Transactions;
-using AbcCmp.BusinessObjects;
-using AbcCmp.BusinessObjects.AccountQuery;
+using SyvaLia.BusinessObjects.AccountQuery;
 using CLNewStrQuery;
 using CLPubFunction;
 using System.Data;
@@ -687,7 +683,7 @@ namespace DetailQuery
 
             // The indices are positions in resultData.dtIccData, so the grid must still be bound
             // to resultData.
-            var rows = this.lstRecv.GetSelectedRowNum().ToArray();
+            var rows = this.lstRecv.GetCheckedIndices().ToArray();
             if (rows == null || rows.Length == 0)
             {
                 PubDialog.ShowDlgForm("请在列表中至少勾选一条记录");
@@ -878,7 +874,7 @@ namespace DetailQuery
                 throw new ArgumentException("当前记录为抹账记录，不能预览或打印");
             }
 
-            return (amt >= 0) ? TradeType.Receipt : TradeType.Pay;
+            return (amt >= 0) ? TradeType.Receive : TradeType.Pay;
         }
 
         /// <summary>

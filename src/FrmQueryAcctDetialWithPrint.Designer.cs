@@ -202,7 +202,7 @@ namespace DetailQuery
             // btnSubmit
             // 
             this.btnSubmit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSubmit.Location = new System.Drawing.Point(695, 123);
+            this.btnSubmit.Location = new System.Drawing.Point(695, 92);
             // 
             // ribbonClient
             // 

@@ -173,7 +173,7 @@ namespace DetailQuery
 
             if (req.ExecuteList())
             {
-                this.CsDataImportObj = req.Data;
+                this.CsDataImportObj = req.ResponseData;
                 this.ShowRecvMsg();
             }
         }

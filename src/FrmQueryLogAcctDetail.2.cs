@@ -353,7 +353,7 @@ namespace DetailQuery
             // 
             this.buttonX1.ColorTable = DevComponents.DotNetBar.eButtonColor.Flat;
             this.buttonX1.ForeColor = System.Drawing.Color.Red;
-            this.buttonX1.Location = new System.Drawing.Point(184, 4);
+            this.buttonX1.Location = new System.Drawing.Point(604, 4);
             this.buttonX1.Name = "buttonX1";
             this.buttonX1.PopupFont = new System.Drawing.Font("宋体", 9F);
             this.buttonX1.Size = new System.Drawing.Size(84, 31);
@@ -364,9 +364,8 @@ namespace DetailQuery
             // buttonX3
             // 
             this.buttonX3.ColorTable = DevComponents.DotNetBar.eButtonColor.Flat;
-            this.buttonX3.Enabled = false;
             this.buttonX3.ForeColor = System.Drawing.Color.White;
-            this.buttonX3.Location = new System.Drawing.Point(92, 4);
+            this.buttonX3.Location = new System.Drawing.Point(512, 4);
             this.buttonX3.Name = "buttonX3";
             this.buttonX3.PopupFont = new System.Drawing.Font("宋体", 9F);
             this.buttonX3.Size = new System.Drawing.Size(84, 31);
@@ -377,17 +376,20 @@ namespace DetailQuery
             // buttonX2
             // 
             this.buttonX2.ColorTable = DevComponents.DotNetBar.eButtonColor.Flat;
-            this.buttonX2.Location = new System.Drawing.Point(0, 4);
+            this.buttonX2.Location = new System.Drawing.Point(420, 4);
             this.buttonX2.Name = "buttonX2";
             this.buttonX2.PopupFont = new System.Drawing.Font("宋体", 9F);
             this.buttonX2.Size = new System.Drawing.Size(84, 31);
             this.buttonX2.TabIndex = 24;
             this.buttonX2.Text = "查    询";
+            this.buttonX2.Click += new System.EventHandler(this.btnSubmit_Click);
+            this.btnSubmit.Visible = false;
+            this.btnImport.Visible = false;
             // 
             // FrmQueryLogAcctDetail
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.ClientSize = new System.Drawing.Size(770, 444);
+            this.ClientSize = new System.Drawing.Size(770, 470);
             this.Controls.Add(this.lxAmt);
             this.Controls.Add(this.labelX5);
             this.Controls.Add(this.lxCnt);
@@ -405,6 +407,7 @@ namespace DetailQuery
             this.Controls.SetChildIndex(this.labelX5, 0);
             this.Controls.SetChildIndex(this.lxAmt, 0);
             this.Controls.SetChildIndex(this.panelEx3, 0);
+            this.Controls.SetChildIndex(this.ribbonClient, this.Controls.GetChildIndex(this.panelEx2));
             this.groupPanel1.ResumeLayout(false);
             this.groupPanel1.PerformLayout();
             this.panelEx2.ResumeLayout(false);

@@ -129,10 +129,10 @@ namespace DetailQuery
             }
             //初始化查询交易
             Trans_CQRA18 Trans = new Trans_CQRA18();
-            Trans.CCTransCode = base.TransCode;
-            Trans.DbAccountNo = base.Account.GetSubItem(this.cmbDbAcct.Text, csAccountQuery.dataID.AccNo);
-            Trans.DbCurrency = base.Account.GetSubItem(this.cmbDbAcct.Text, csAccountQuery.dataID.AccCy);
-            Trans.DbProvince = base.Account.GetSubItem(this.cmbDbAcct.Text, csAccountQuery.dataID.AccBranch);
+            Trans.TransCode = base.TransCode;
+            Trans.DbAccountNo = base.Account.GetSubItem(this.cmbDbAcct.Text, csAccountQuery.dataID.cnAccountNo);
+            Trans.DbCurrency = base.Account.GetSubItem(this.cmbDbAcct.Text, csAccountQuery.dataID.cnCurrency);
+            Trans.DbProvince = base.Account.GetSubItem(this.cmbDbAcct.Text, csAccountQuery.dataID.cnProvince);
             // Both dates are sent as eight digits in yyyyMMdd form, with no separators.
             Trans.StartDate = txtStartDate.Value.ToString("yyyyMMdd");
             Trans.EndDate = txtEndDate.Value.ToString("yyyyMMdd");
@@ -226,7 +226,7 @@ namespace DetailQuery
             //存储查询后数据
             csDataImport _SelAfterData = new csDataImport();
             //筛选付款（金额小于等于0）
-            if (!this._QryData.select(ref _SelAfterData,
+            if (this._QryData.select(ref _SelAfterData,
                 " Amt<='0' "
                 ))
             {
@@ -234,8 +234,8 @@ namespace DetailQuery
                 this.lstRecv.UcDataSource = _SelAfterData.dtIccData;
                 //组织列表结构
                 this.lstRecv.BindDatatoGrid(base.TransCode);
-                // select returns false on success. When it returns true, the error text is in
-                // sErrMessage. A zero amount matches both the payment and the receipt filter.
+                // select returns true on success; on failure the error text is in sErrMessage. A
+                // zero amount matches both the payment and the receipt filter.
                 this.lxCnt.Text = _SelAfterData.iRecordCounts.ToString() + "笔";
             }
             else
@@ -262,7 +262,7 @@ namespace DetailQuery
             csDataImport _SelAfterData = new csDataImport();
 
             //筛选派款（金额大于等于0）
-            if (!this._QryData.select(ref _SelAfterData,
+            if (this._QryData.select(ref _SelAfterData,
             " Amt>='0' "
             ))
             {
