@@ -131,7 +131,7 @@ namespace DetailQuery.Tests
                         seen.Add(text);
                         DialogResult result = answer == null ? DialogResult.None : answer(text);
                         dialog.DialogResult = result != DialogResult.None ? result
-                            : Get<MessageBoxButtons>(dialog, "msgbox_buttons") == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
+                            : Get<MessageBoxButtons>(dialog, "msgbox_buttons") <= MessageBoxButtons.OKCancel ? DialogResult.OK : DialogResult.Yes;
                     }
                     else if (type == "DialogForm")
                     {

@@ -48,8 +48,8 @@ namespace CLNewStrQuery
         }
 
         /// <summary>
-        /// The records that match a DataTable row filter, into result (made when null). True on
-        /// success; false with the reason in sErrMessage.
+        /// The records that match a DataTable row filter, as a new result. True on success; false
+        /// with the reason in sErrMessage.
         /// </summary>
         public bool select(ref csDataImport result, string filter)
         {
@@ -60,10 +60,7 @@ namespace CLNewStrQuery
                 {
                     table.ImportRow(row);
                 }
-                if (result == null)
-                {
-                    result = new csDataImport();
-                }
+                result = new csDataImport();
                 result.dtIccData = table;
                 return true;
             }
