@@ -45,7 +45,7 @@ namespace ReportStandIn
             return page.ToString();
         }
 
-        /// <summary>A modal window when modal is true, else one that stays open beside the caller.</summary>
+        /// <summary>A modal window when modal is true, else one that stays open beside the caller; Escape closes it.</summary>
         public void Show(bool modal)
         {
             Form window = new Form();
@@ -58,6 +58,9 @@ namespace ReportStandIn
             text.Dock = DockStyle.Fill;
             text.Lines = Render().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             window.Controls.Add(text);
+            window.KeyPreview = true;
+            window.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) window.Close(); };
+            window.Shown += (s, e) => text.Select(0, 0);
             if (modal)
             {
                 window.ShowDialog();
