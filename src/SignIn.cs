@@ -24,7 +24,7 @@ namespace DetailQuery
             accounts.LoadFile(pubDataPath.DataFile("Accounts.txt"), int.MaxValue);
             pool.SetData("AccountList", accounts);
 
-            FrmBaseInherit.IsCme = ConfigurationManager.AppSettings["IsCme"] == "true";
+            bool.TryParse(ConfigurationManager.AppSettings["IsCme"], out FrmBaseInherit.IsCme);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace DetailQuery.Tests
 
         private static void Check(Form screen, string box, int rows, string total)
         {
-            Ui.Get<CheckBox>(screen, box).Checked = true;
+            Assert.Empty(Ui.Dialogs(() => Ui.Get<CheckBox>(screen, box).Checked = true));
             Assert.Equal(rows, Ui.Grid(screen).Rows.Count);
             Assert.Equal(rows + "笔", Ui.Text(screen, "lxCnt"));
             Assert.Equal(total, Ui.Text(screen, "lxAmt"));
@@ -121,7 +121,7 @@ namespace DetailQuery.Tests
                 {
                     op.SelectedIndex = index;
                     amount.Value = value;
-                    Ui.Click(screen, "btnFilter");
+                    Assert.Empty(Ui.Dialogs(() => Ui.Click(screen, "btnFilter")));
                     Assert.Equal(rows, Ui.Grid(screen).Rows.Count);
                 };
                 filter(3, 100, 3);
@@ -318,7 +318,7 @@ namespace DetailQuery.Tests
         {
             using (FrmQueryLogAcctDetail screen = Queried<FrmQueryLogAcctDetail>())
             {
-                Ui.Get<CheckBox>(screen, "cbxCr").Checked = true;
+                Assert.Empty(Ui.Dialogs(() => Ui.Get<CheckBox>(screen, "cbxCr").Checked = true));
                 string[] lines = Export(screen, "buttonX3");
                 Assert.Equal(2, lines.Length);
                 Assert.Contains("\"0102\",\"0102\"", lines[1]);

@@ -14,7 +14,7 @@ namespace DetailQuery.Tests
         [Fact]
         public void S1_MenuOpensEachScreenWithTheAccounts()
         {
-            Assert.NotNull(Ui.Folder);
+            Assert.NotNull(Ui.Folder); // signs in
             using (FormMainInfo main = new FormMainInfo())
             {
                 main.Show();
@@ -53,10 +53,10 @@ namespace DetailQuery.Tests
                     Ui.Click(screen, button);
                     Assert.Equal("请选择账号", tip.GetToolTip(account));
 
-                    Assert.Empty(Ui.Query(screen, button, 0, Ui.Dec14.AddDays(1), Ui.Dec14));
+                    Assert.Empty(Ui.Query(screen, button, 0, Ui.Dec14.AddDays(1), Ui.Dec14, 300));
                     Assert.Equal("起始日期不能大于终止日期", tip.GetToolTip(dates));
 
-                    Assert.Empty(Ui.Query(screen, button, 0, Ui.Dec14.AddDays(-91), Ui.Dec14));
+                    Assert.Empty(Ui.Query(screen, button, 0, Ui.Dec14.AddDays(-91), Ui.Dec14, 300));
                     Assert.Equal("查询区间不能超过三个月", tip.GetToolTip(dates));
                     Assert.Equal(0, Ui.Grid(screen).Rows.Count);
 

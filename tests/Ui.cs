@@ -102,12 +102,12 @@ namespace DetailQuery.Tests
         }
 
         /// <summary>Chooses account index and the period, then presses button; the dialogs that come up are returned.</summary>
-        public static List<string> Query(Form form, string button, int account = 0, DateTime? start = null, DateTime? end = null)
+        public static List<string> Query(Form form, string button, int account = 0, DateTime? start = null, DateTime? end = null, int wait = 5000)
         {
             Get<ComboBox>(form, "cmbDbAcct").SelectedIndex = account;
             Get<DateTimePicker>(form, "txtStartDate").Value = start ?? Dec1;
             Get<DateTimePicker>(form, "txtEndDate").Value = end ?? Dec14;
-            return Dialogs(() => Click(form, button), seen => Grid(form).Rows.Count > 0 || seen.Count > 0);
+            return Dialogs(() => Click(form, button), seen => Grid(form).Rows.Count > 0 || seen.Count > 0, wait: wait);
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace DetailQuery.Tests
         /// with seck, a report window by closing it. Returns each message's and report's text.
         /// </summary>
         public static List<string> Dialogs(Action action, Func<List<string>, bool> done = null,
-            Func<string, DialogResult> answer = null, Action<Form> seck = null)
+            Func<string, DialogResult> answer = null, Action<Form> seck = null, int wait = 5000)
         {
             List<string> seen = new List<string>();
             Timer timer = new Timer { Interval = 50 };
@@ -154,7 +154,7 @@ namespace DetailQuery.Tests
             try
             {
                 action();
-                Pump(() => done != null && done(seen), done == null ? 300 : 5000);
+                Pump(() => done != null && done(seen), done == null ? 300 : wait);
             }
             finally
             {

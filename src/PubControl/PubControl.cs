@@ -64,7 +64,10 @@ namespace PubControl
             {
                 foreach (DataGridViewRow row in grid.Rows)
                 {
-                    row.Cells[0].Value = value && !HideCheckColumn;
+                    if (!HideCheckColumn)
+                    {
+                        row.Cells[0].Value = value;
+                    }
                 }
             }
         }

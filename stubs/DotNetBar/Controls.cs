@@ -18,38 +18,17 @@ namespace DevComponents.DotNetBar
         public int PaddingLeft { get; set; }
         public Color SingleLineColor { get; set; }
 
+        private StringAlignment textAlignment;
+
+        /// <summary>Kept, and given to the label's TextAlign.</summary>
         public StringAlignment TextAlignment
         {
-            get
-            {
-                switch (TextAlign)
-                {
-                    case ContentAlignment.TopCenter:
-                    case ContentAlignment.MiddleCenter:
-                    case ContentAlignment.BottomCenter:
-                        return StringAlignment.Center;
-                    case ContentAlignment.TopRight:
-                    case ContentAlignment.MiddleRight:
-                    case ContentAlignment.BottomRight:
-                        return StringAlignment.Far;
-                    default:
-                        return StringAlignment.Near;
-                }
-            }
+            get { return textAlignment; }
             set
             {
-                switch (value)
-                {
-                    case StringAlignment.Center:
-                        TextAlign = ContentAlignment.MiddleCenter;
-                        break;
-                    case StringAlignment.Far:
-                        TextAlign = ContentAlignment.MiddleRight;
-                        break;
-                    default:
-                        TextAlign = ContentAlignment.MiddleLeft;
-                        break;
-                }
+                textAlignment = value;
+                TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter
+                    : value == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
             }
         }
 
