@@ -120,7 +120,7 @@ namespace DetailQuery.Tests
                 Action<int, double, int> filter = (index, value, rows) =>
                 {
                     op.SelectedIndex = index;
-                    amount.Value = value;
+                    amount.Text = value.ToString();
                     Assert.Empty(Ui.Dialogs(() => Ui.Click(screen, "btnFilter")));
                     Assert.Equal(rows, Ui.Grid(screen).Rows.Count);
                 };

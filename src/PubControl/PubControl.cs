@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
-using System.Text;
 using System.Windows.Forms;
 using CLNewStrQuery;
 
@@ -18,7 +17,6 @@ namespace PubControl
                 double value;
                 return double.TryParse(Text.Replace(",", ""), NumberStyles.Number, CultureInfo.InvariantCulture, out value) ? value : 0;
             }
-            set { Text = value.ToString("0.00", CultureInfo.InvariantCulture); }
         }
     }
 
@@ -40,7 +38,6 @@ namespace PubControl
             grid.RowHeadersVisible = false;
             grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grid.CurrentCellDirtyStateChanged += (s, e) => grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            grid.CellDoubleClick += grid_CellDoubleClick;
             Controls.Add(grid);
         }
 
@@ -48,7 +45,7 @@ namespace PubControl
         public DataTable UcDataSource { get; set; }
         public bool HideCheckColumn { get; set; } = true;
 
-        /// <summary>On a double click, a row's fields are shown in a message.</summary>
+        /// <summary>Kept for the designers that set it.</summary>
         public bool IsShowDetail { get; set; }
 
         /// <summary>The selected row, or -1.</summary>
@@ -124,23 +121,6 @@ namespace PubControl
                 }
             }
             return rows.ToArray();
-        }
-
-        private void grid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (!IsShowDetail || e.RowIndex < 0)
-            {
-                return;
-            }
-            StringBuilder detail = new StringBuilder();
-            foreach (DataGridViewColumn column in grid.Columns)
-            {
-                if (column.Name != "")
-                {
-                    detail.AppendLine(column.HeaderText + "：" + grid.Rows[e.RowIndex].Cells[column.Index].Value);
-                }
-            }
-            MessageBox.Show(detail.ToString(), "明细");
         }
     }
 }

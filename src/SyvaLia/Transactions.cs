@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Net.Sockets;
@@ -92,12 +93,14 @@ namespace SyvaLia.Transactions.Core
         /// </summary>
         public bool Execute()
         {
+            List<PropertyInfo> properties = new List<PropertyInfo>();
             csOperXml request = new csOperXml();
             foreach (PropertyInfo property in GetType().GetProperties())
             {
-                TransNodeAttribute node = (TransNodeAttribute)Attribute.GetCustomAttribute(property, typeof(TransNodeAttribute));
+                TransNodeAttribute node = Node(property);
                 if (node != null)
                 {
+                    properties.Add(property);
                     request.updateXmlNode(node.XPath, Convert.ToString(property.GetValue(this, null)));
                 }
             }
@@ -113,15 +116,19 @@ namespace SyvaLia.Transactions.Core
                 return false;
             }
 
-            foreach (PropertyInfo property in GetType().GetProperties())
+            foreach (PropertyInfo property in properties)
             {
-                TransNodeAttribute node = (TransNodeAttribute)Attribute.GetCustomAttribute(property, typeof(TransNodeAttribute));
-                if (node != null && !(node is SendTransNodeAttribute))
+                if (!(Node(property) is SendTransNodeAttribute))
                 {
-                    property.SetValue(this, Convert.ChangeType(reply.GetNodeValue(node.XPath), property.PropertyType), null);
+                    property.SetValue(this, Convert.ChangeType(reply.GetNodeValue(Node(property).XPath), property.PropertyType), null);
                 }
             }
             return true;
+        }
+
+        private static TransNodeAttribute Node(PropertyInfo property)
+        {
+            return (TransNodeAttribute)Attribute.GetCustomAttribute(property, typeof(TransNodeAttribute));
         }
     }
 }

@@ -22,8 +22,6 @@ namespace BankServer
         private readonly Dictionary<string, int> printCounts = new Dictionary<string, int>();
         private readonly object fileLock = new object();
         private TcpListener listener;
-        private Thread acceptThread;
-        private volatile bool running;
 
         public Server(string ledgerPath, string interfacePath, string outDir)
         {
@@ -37,42 +35,15 @@ namespace BankServer
         {
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
-            running = true;
-            acceptThread = new Thread(AcceptLoop) { IsBackground = true, Name = "BankServer.Accept" };
-            acceptThread.Start();
+            new Thread(AcceptLoop) { IsBackground = true }.Start();
             return ((IPEndPoint)listener.LocalEndpoint).Port;
-        }
-
-        public void Stop()
-        {
-            running = false;
-            if (listener != null)
-            {
-                listener.Stop();
-                listener = null;
-            }
-            if (acceptThread != null && acceptThread != Thread.CurrentThread)
-            {
-                acceptThread.Join(2000);
-                acceptThread = null;
-            }
         }
 
         private void AcceptLoop()
         {
-            TcpListener l = listener;
-            while (running)
+            while (true)
             {
-                TcpClient client;
-                try
-                {
-                    client = l.AcceptTcpClient();
-                }
-                catch (Exception)
-                {
-                    if (!running) return;
-                    continue;
-                }
+                TcpClient client = listener.AcceptTcpClient();
                 ThreadPool.QueueUserWorkItem(_ => Serve(client));
             }
         }
