@@ -151,7 +151,7 @@ namespace DetailQuery
                     _QrySlfData.LoadFile(pubDataPath.DetailPath + fileName, Trans.RecordNum);
                     //保存获此次交易数据实体 用于快速筛选
                     this._QryData = _QrySlfData;
-                    this._csData = _QrySlfData;
+                    this._csData = new csDataImport(_QrySlfData);
                     //绑定到列表
                     this.lstRecv.UcDataSource = _QrySlfData.dtIccData;
                     this.lstRecv.BindDatatoGrid(base.TransCode);

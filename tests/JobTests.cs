@@ -313,6 +313,18 @@ namespace DetailQuery.Tests
             }
         }
 
+        /// <summary>Printing a filtered list leaves the query's rows for the next filter.</summary>
+        [Fact]
+        public void D4_PrintFilteredThenAllShowsTheQuery()
+        {
+            using (FrmQueryLogAcctDetail screen = Queried<FrmQueryLogAcctDetail>())
+            {
+                Check(screen, "cbxDb", 3, "-1,780.00");
+                Report(screen, "btnReport");
+                Check(screen, "cbxAll", 4, "21,220.50");
+            }
+        }
+
         [Fact]
         public void D5_ExportWithTheTypeCodes()
         {
