@@ -326,7 +326,7 @@ namespace DetailQuery
         {
             PublicClass.IReportBuilder rb = ICCPubForm.ReportFactory.CreateReportBuilder();
             rb.ReportFile = "rtAcctDetail.rdlc";
-            rb.DataSource = CsDataImportObj.dtIccData;
+            rb.DataSource = lstRecv.UcDataSource;
             rb.DataSourceName = "AcctDetail";
             rb.AddParameter("AcctDetail_StartDate", this.txtStartDate.Value.ToShortDateString());
             rb.AddParameter("AcctDetail_EndDate", this.txtEndDate.Value.ToShortDateString());
@@ -342,6 +342,7 @@ namespace DetailQuery
             {
                 DataBind(obj.strOutWhere);
             }
+            obj.Dispose();
         }
     }
 
@@ -671,6 +672,7 @@ namespace DetailQuery
             {
                 ShowFilteredData(obj.strOutWhere);
             }
+            obj.Dispose();
         }
         #endregion
 

@@ -189,10 +189,17 @@ namespace DetailQuery
                 csDataImport data = new csDataImport();
                 string filter = seckForm.strOutWhere;
                 ApplySpecialFilter(ref filter);
-                this.CsDataImportObj.select(ref data, filter);
-                ResultData = data;
-                this.BindData(ResultData);
+                if (this.CsDataImportObj.select(ref data, filter))
+                {
+                    ResultData = data;
+                    this.BindData(ResultData);
+                }
+                else
+                {
+                    this.PubDialog.ShowDlgForm(this.CsDataImportObj.sErrMessage);
+                }
             }
+            seckForm.Dispose();
         }
 
         #region 报表

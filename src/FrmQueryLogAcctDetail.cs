@@ -341,6 +341,10 @@ namespace DetailQuery
         /// </summary>
         private void TranslateTrCodeToTyType()
         {
+            if (this.ExportData.dtIccData == null)
+            {
+                return;
+            }
             for (int i = 0; i < this.ExportData.dtIccData.Rows.Count; i++)
             {
                 string strTmp = this.ExportData.dtIccData.Rows[i]["TrCode"].ToString();

@@ -96,6 +96,8 @@ namespace DetailQuery.Tests
                 Assert.StartsWith("报表: rtAcctDetail.rdlc", page);
                 Assert.Contains("AcctDetail_StartDate = " + Ui.Dec1.ToShortDateString(), page);
                 Assert.Equal(4, page.Split('\n').Count(line => line.StartsWith("2026")));
+                Check(screen, "cbxDb", 3, "-1,780.00");
+                Assert.Equal(3, Report(screen, "btnReport").Split('\n').Count(line => line.StartsWith("2026")));
             }
         }
 
@@ -328,6 +330,10 @@ namespace DetailQuery.Tests
         [Fact]
         public void D5_ExportWithTheTypeCodes()
         {
+            using (FrmQueryLogAcctDetail screen = Ui.Open<FrmQueryLogAcctDetail>())
+            {
+                Assert.Equal(new[] { "没有可导出的数据" }, Ui.Dialogs(() => Ui.Click(screen, "buttonX3")));
+            }
             using (FrmQueryLogAcctDetail screen = Queried<FrmQueryLogAcctDetail>())
             {
                 Assert.Empty(Ui.Dialogs(() => Ui.Get<CheckBox>(screen, "cbxCr").Checked = true));
