@@ -358,7 +358,7 @@ namespace DetailQuery
             this.Name = "FrmDetailQueryWithPrintCmi";
             this.TabText = "明细查询及电子回单";
             this.Text = "明细查询及电子回单";
-            this.Load += new System.EventHandler(this.FrmQueryAcctDetial_Load);
+            this.Load += new System.EventHandler(this.FrmDetailQueryWithPrintCmi_Load);
             this.groupPanel2.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -540,7 +540,7 @@ namespace DetailQuery
             ExportTable(resultData, TransCode);
         }
 
-        private void FrmQueryAcctDetial_Load(object sender, EventArgs e)
+        private void FrmDetailQueryWithPrintCmi_Load(object sender, EventArgs e)
         {
             Init();
         }
@@ -678,10 +678,9 @@ namespace DetailQuery
 
         private void btnPrintBackForm_Click(object sender, EventArgs e)
         {
-            // This is true only for the print button. It is passed on as printDirectly, so the
-            // confirmation prompt and direct printing belong to that button, and the other button
-            // previews.
-            bool isPreview = sender == btnPrintBackForm;
+            // This is true only for the print button, so the confirmation prompt and direct
+            // printing belong to that button, and the other button previews.
+            bool printDirectly = sender == btnPrintBackForm;
 
             // The indices are positions in resultData.dtIccData, so the grid must still be bound
             // to resultData.
@@ -693,7 +692,7 @@ namespace DetailQuery
             }
 
             //打印类型确认
-            if (isPreview)
+            if (printDirectly)
             {
                 var result = MessageBox.Show(this, "确认打印选中的项的回单吗？", "", MessageBoxButtons.OKCancel);
                 if (result != System.Windows.Forms.DialogResult.OK)
@@ -710,7 +709,7 @@ namespace DetailQuery
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 Application.DoEvents();
 
-                DoPrintReport(rows, isPreview);
+                DoPrintReport(rows, printDirectly);
             }
             finally
             {
@@ -744,15 +743,15 @@ namespace DetailQuery
                         rb.ShowReport(true);
                     }
                 }
-                catch (ArgumentException orz)
+                catch (ArgumentException ex)
                 {
                     checkSucceed = false;
-                    msg = orz.Message;
+                    msg = ex.Message;
                 }
-                catch (IccException orz2)
+                catch (IccException ex)
                 {
                     checkSucceed = false;
-                    msg = orz2.Message;
+                    msg = ex.Message;
                 }
 
                 if (!checkSucceed && printDirectly)
@@ -867,11 +866,11 @@ namespace DetailQuery
         /// </summary>
         private TradeType GetTradeType(DataRow row)
         {
-            string sd = row["AmtIndex"].ToString();
+            string amtIndex = row["AmtIndex"].ToString();
 
             double amt = double.Parse(CSPubFuntionObj.FormatCurrencyToStrNum(row["Amt"].ToString()));
 
-            if (sd == "3" || sd == "4")
+            if (amtIndex == "3" || amtIndex == "4")
             {
                 throw new ArgumentException("当前记录为抹账记录，不能预览或打印");
             }

@@ -445,7 +445,7 @@ namespace DetailQuery
             this.Name = "FrmQueryAcctDetialWithPrint";
             this.TabText = "打印电子回单";
             this.Text = "打印电子回单";
-            this.Load += new System.EventHandler(this.FrmQueryAcctDetial_Load);
+            this.Load += new System.EventHandler(this.FrmQueryAcctDetialWithPrint_Load);
             this.groupPanel91.ResumeLayout(false);
             this.groupPanel91.PerformLayout();
             this.groupPanel2.ResumeLayout(false);

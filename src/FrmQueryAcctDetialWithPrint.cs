@@ -71,7 +71,7 @@ namespace DetailQuery
             vFrmMainFrm.FormShow(t,"");
         }
 
-        private void FrmQueryAcctDetial_Load(object sender, EventArgs e)
+        private void FrmQueryAcctDetialWithPrint_Load(object sender, EventArgs e)
         {
             Init();
         }
