@@ -353,8 +353,8 @@ namespace DetailQuery
             report.AddParameter("ReportNO", timeStamp + trjn);
             report.AddParameter("JrnNO", (string)row["TrJrn"]);
             report.AddParameter("VchNO", (string)row["VchNo"]);
-            report.AddParameter("TradeType", base.DictObj.GetValue(97, (string)row["TrCode"]));
-            report.AddParameter("TradeFrom", base.DictObj.GetValue(127, (string)row["TrFrom"]));
+            report.AddParameter("TradeType", base.DictObj.GetValue((int)Dictionary.DictionaryId.DictTransCodeS, (string)row["TrCode"]));
+            report.AddParameter("TradeFrom", base.DictObj.GetValue((int)Dictionary.DictionaryId.DictDeptCodeS, (string)row["TrFrom"]));
 
             report.AddParameter("DbAcctNo", payingAccount.Province + payingAccount.AccountNo);
             report.AddParameter("DbAcctName", payingAccount.AccountName);
@@ -362,11 +362,11 @@ namespace DetailQuery
 
             report.AddParameter("CrAcctNO", receivingAccount.Province + receivingAccount.AccountNo);
             report.AddParameter("CrAcctName", receivingAccount.AccountName);
-            report.AddParameter("Cur", base.DictObj.GetValue(41, receivingAccount.Currency));
+            report.AddParameter("Cur", base.DictObj.GetValue((int)Dictionary.DictionaryId.DictTransAmtFlagS, receivingAccount.Currency));
 
             report.AddParameter("AMT", GetMoneyUppercase(money, false));
             report.AddParameter("AMT_1", GetMoneyLowercase((double)row["Amt"]));
-            report.AddParameter("Abstract", base.DictObj.GetValue(26, (string)row["Abs"]));
+            report.AddParameter("Abstract", base.DictObj.GetValue((int)Dictionary.DictionaryId.DictTransAbstractS, (string)row["Abs"]));
             report.AddParameter("Cmt", (string)row["Cmt"]);
             report.AddParameter("TimeTab", (string)row["TimeStab"]);
             report.AddParameter("PrintDate", DateTime.Now.ToString("yyyy年M月d日"));
