@@ -797,11 +797,9 @@ namespace DetailQuery
 
             var tradeType = GetTradeType(row);
 
-            // Language index 1 selects the English template; any other index uses the Chinese one.
-            var tmp = (cmbLanguage.SelectedIndex == 1 ? "明细电子回单-英文.rdlc" : "明细电子回单.rdlc");
-
             var rb = ICCPubForm.ReportFactory.CreateReportBuilder();
-            rb.ReportFile = tmp;
+            // Language index 1 selects the English template; any other index uses the Chinese one.
+            rb.ReportFile = cmbLanguage.SelectedIndex == 1 ? "明细电子回单-英文.rdlc" : "明细电子回单.rdlc";
             // For a payment, this account is printed on the "from" side; for a receipt the
             // captions swap, while the Db fields always hold this account and the Cr fields the
             // counterparty.
@@ -837,15 +835,14 @@ namespace DetailQuery
             rb.AddParameter("Source", DictObj.GetValue((int)Dictionary.DictionaryId.DictDeptCodeS, (string)row["TrFrom"]));
             rb.AddParameter("DbAccNo", payer.ProvinceNo + payer.AccountNo);
             rb.AddParameter("DbAccName", payer.AccountName);
-            rb.AddParameter("DbAccBankName", payer.BankName); // DbAccBankName
+            rb.AddParameter("DbAccBankName", payer.BankName);
             rb.AddParameter("CrAccNo", payee.ProvinceNo + payee.AccountNo);
             rb.AddParameter("CrAccName", payee.AccountName);
-            rb.AddParameter("CrAccBankName", payee.BankName); // CrAccBankName
-            var amt_s = Convert.ToString(row["Amt"]);
+            rb.AddParameter("CrAccBankName", payee.BankName);
             // The receipt shows the absolute amount; direction is given by the Pay/Receipt
             // captions. Decimal.Parse throws FormatException on non-numeric text, which
             // DoPrintReport does not catch.
-            var amt_d = Math.Abs(Decimal.Parse(amt_s));
+            var amt_d = Math.Abs(Decimal.Parse(Convert.ToString(row["Amt"])));
             rb.AddParameter("AmtWord", CSPubFuntionObj.NumToChar(amt_d));
             rb.AddParameter("Amt", amt_d.ToString("N"));
             rb.AddParameter("Cur", DictObj.GetValue((int)Dictionary.DictionaryId.DictTransAmtFlagS, (string)row["Cur"]));

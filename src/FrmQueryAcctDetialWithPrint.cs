@@ -453,8 +453,7 @@ namespace DetailQuery
             req.DbProvince = (string)row["Prov"];
             req.StartTimeStamp = (string)row["TimeStab"];
             req.PrintNum = "0";
-            bool success = req.Execute();
-            if (!success)
+            if (!req.Execute())
             {
                 log.Log("DetailQryWithPrint", "获取打印次数失败");
                 return -1;

@@ -122,8 +122,7 @@ namespace DetailQuery
             // just cleared.
             this.cbxAll.Checked = true;
 
-            bool bLngRet = CheckDataCQRA18();
-            if (bLngRet == false)
+            if (!CheckDataCQRA18())
             {
                 return;
             }
@@ -347,8 +346,7 @@ namespace DetailQuery
             }
             for (int i = 0; i < this.ExportData.dtIccData.Rows.Count; i++)
             {
-                string strTmp = this.ExportData.dtIccData.Rows[i]["TrCode"].ToString();
-                this.ExportData.dtIccData.Rows[i]["TrType"] = strTmp;
+                this.ExportData.dtIccData.Rows[i]["TrType"] = this.ExportData.dtIccData.Rows[i]["TrCode"].ToString();
             }
         }
 
