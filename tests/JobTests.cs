@@ -56,7 +56,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void A2_RadioBoxesRefilter()
+        public void AccountDetail_RadioBoxesRefilter()
         {
             using (FrmQueryAcctDetial screen = Queried<FrmQueryAcctDetial>())
             {
@@ -67,7 +67,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void A3_AdvancedFilter()
+        public void AccountDetail_AdvancedFilter()
         {
             using (FrmQueryAcctDetial screen = Queried<FrmQueryAcctDetial>())
             {
@@ -76,7 +76,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void A4_ExportTheShownRows()
+        public void AccountDetail_ExportTheShownRows()
         {
             using (FrmQueryAcctDetial screen = Queried<FrmQueryAcctDetial>())
             {
@@ -88,7 +88,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void A5_ReportOfTheResult()
+        public void AccountDetail_ReportOfTheResult()
         {
             using (FrmQueryAcctDetial screen = Queried<FrmQueryAcctDetial>())
             {
@@ -102,7 +102,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void A6_D6_ExitClosesTheScreen()
+        public void ExitClosesTheScreen()
         {
             foreach (Form screen in new Form[] { Ui.Open<FrmQueryAcctDetial>(), Ui.Open<FrmQueryLogAcctDetail>() })
             {
@@ -113,7 +113,7 @@ namespace DetailQuery.Tests
 
         /// <summary>"=" and "&lt;&gt;" take the signed amount, the others its magnitude; 0 is no amount filter.</summary>
         [Fact]
-        public void B2_FilterBySideAndAmount()
+        public void DetailWithReceipts_FilterBySideAndAmount()
         {
             using (FrmDetailQueryWithPrintCmi screen = Queried<FrmDetailQueryWithPrintCmi>())
             {
@@ -140,7 +140,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void B3_AdvancedFilter()
+        public void DetailWithReceipts_AdvancedFilter()
         {
             using (FrmDetailQueryWithPrintCmi screen = Queried<FrmDetailQueryWithPrintCmi>())
             {
@@ -149,7 +149,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void B4_ExportTheShownRows()
+        public void DetailWithReceipts_ExportTheShownRows()
         {
             using (FrmDetailQueryWithPrintCmi screen = Ui.Open<FrmDetailQueryWithPrintCmi>())
             {
@@ -162,7 +162,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void B5_ReportOfTheShownRows()
+        public void DetailWithReceipts_ReportOfTheShownRows()
         {
             using (FrmDetailQueryWithPrintCmi screen = Queried<FrmDetailQueryWithPrintCmi>())
             {
@@ -175,7 +175,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void B6_ReceiptsOfTheTickedRows()
+        public void DetailWithReceipts_ReceiptsOfTheTickedRows()
         {
             using (FrmDetailQueryWithPrintCmi screen = Queried<FrmDetailQueryWithPrintCmi>())
             {
@@ -228,7 +228,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void C2_AdvancedFilter()
+        public void ReceiptPrint_AdvancedFilter()
         {
             using (FrmQueryAcctDetialWithPrint screen = Queried<FrmQueryAcctDetialWithPrint>("btnSubmit"))
             {
@@ -237,7 +237,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void C3_PreviewTheSelectedReceipt()
+        public void ReceiptPrint_PreviewTheSelectedReceipt()
         {
             using (FrmQueryAcctDetialWithPrint screen = Queried<FrmQueryAcctDetialWithPrint>("btnSubmit"))
             {
@@ -253,7 +253,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void C4_PrintWithTheBanksPrintCount()
+        public void ReceiptPrint_PrintWithTheBanksPrintCount()
         {
             using (FrmQueryAcctDetialWithPrint screen = Queried<FrmQueryAcctDetialWithPrint>("btnSubmit"))
             {
@@ -270,7 +270,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void C5_ExportTheResult()
+        public void ReceiptPrint_ExportTheResult()
         {
             using (FrmQueryAcctDetialWithPrint screen = Queried<FrmQueryAcctDetialWithPrint>("btnSubmit"))
             {
@@ -281,7 +281,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void D2_RadioBoxesRefilter()
+        public void ReserveAccount_RadioBoxesRefilter()
         {
             using (FrmQueryLogAcctDetail screen = Queried<FrmQueryLogAcctDetail>())
             {
@@ -292,7 +292,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void D3_AdvancedFilter()
+        public void ReserveAccount_AdvancedFilter()
         {
             using (FrmQueryLogAcctDetail screen = Queried<FrmQueryLogAcctDetail>())
             {
@@ -302,7 +302,7 @@ namespace DetailQuery.Tests
 
         /// <summary>The report shows the transaction types by name (dictionary 99); the list keeps the codes.</summary>
         [Fact]
-        public void D4_PrintReportWithTypeNames()
+        public void ReserveAccount_PrintReportWithTypeNames()
         {
             using (FrmQueryLogAcctDetail screen = Queried<FrmQueryLogAcctDetail>())
             {
@@ -317,7 +317,7 @@ namespace DetailQuery.Tests
 
         /// <summary>Printing a filtered list leaves the query's rows for the next filter.</summary>
         [Fact]
-        public void D4_PrintFilteredThenAllShowsTheQuery()
+        public void ReserveAccount_PrintFilteredThenAllShowsTheQuery()
         {
             using (FrmQueryLogAcctDetail screen = Queried<FrmQueryLogAcctDetail>())
             {
@@ -328,7 +328,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void D5_ExportWithTheTypeCodes()
+        public void ReserveAccount_ExportWithTheTypeCodes()
         {
             using (FrmQueryLogAcctDetail screen = Ui.Open<FrmQueryLogAcctDetail>())
             {

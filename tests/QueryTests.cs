@@ -18,7 +18,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void A1_AccountDetailsByCqra10()
+        public void AccountDetail_QueryByCqra10()
         {
             using (FrmQueryAcctDetial screen = Ui.Open<FrmQueryAcctDetial>())
             {
@@ -35,7 +35,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void A1_AccountDetailsByC503WhenIsCme()
+        public void AccountDetail_QueryByC503WhenIsCme()
         {
             FrmBaseInherit.IsCme = true;
             try
@@ -56,7 +56,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void B1_QueryResetsTheFilters()
+        public void DetailWithReceipts_QueryResetsTheFilters()
         {
             using (FrmDetailQueryWithPrintCmi screen = Ui.Open<FrmDetailQueryWithPrintCmi>())
             {
@@ -72,7 +72,7 @@ namespace DetailQuery.Tests
 
         /// <summary>C503 by AccountDetailQryBO: the reversal is left out and the total adds the magnitudes.</summary>
         [Fact]
-        public void C1_ReceiptQueryLeavesOutReversals()
+        public void ReceiptPrint_QueryLeavesOutReversals()
         {
             using (FrmQueryAcctDetialWithPrint screen = Ui.Open<FrmQueryAcctDetialWithPrint>())
             {
@@ -86,7 +86,7 @@ namespace DetailQuery.Tests
         }
 
         [Fact]
-        public void D1_ReserveAccountByCqra18BatchFile()
+        public void ReserveAccount_QueryByCqra18BatchFile()
         {
             using (FrmQueryLogAcctDetail screen = Ui.Open<FrmQueryLogAcctDetail>())
             {

@@ -12,7 +12,7 @@ namespace DetailQuery.Tests
     public class StartTests
     {
         [Fact]
-        public void S1_MenuOpensEachScreenWithTheAccounts()
+        public void MenuOpensEachScreenWithTheAccounts()
         {
             Assert.NotNull(Ui.Folder); // signs in
             using (FormMainInfo main = new FormMainInfo())
